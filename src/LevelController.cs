@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelController : MonoBehaviour {
+
+    // While paused, the tilt levels do not move.
+    public bool isPause;
+}
