@@ -248,11 +248,13 @@ public class JobTests
         Engine.Frame();
         Assert.Equal(-1.06f, tree.transform.localPosition.y, 3);
         Assert.False(Collider(next));
-        Input.mousePosition = new Vector3(400, 300, 0);
+        Input.mousePosition = new Vector3(400, 252.48f, 0);
         Engine.Frame();
-        Assert.Equal(-0.43f, tree.transform.localPosition.y);
         Assert.True(Collider(next));
         Assert.False(Collider(tree));
+        tree.transform.localPosition = new Vector3(0, 0, 10);
+        Engine.Frame();
+        Assert.Equal(-0.43f, tree.transform.localPosition.y);
     }
 
     [Fact]
