@@ -64,10 +64,12 @@ void Agregar(GameObject o, string tipo, IEnumerable<string> valores)
     foreach (var v in valores)
     {
         var kv = v.Split('=', 2);
-        var m = t.GetMember(kv[0]).FirstOrDefault(x => x is FieldInfo || x is PropertyInfo) ?? throw new Exception("unknown member " + kv[0]);
-        var tm = m is FieldInfo f ? f.FieldType : ((PropertyInfo)m).PropertyType;
-        object valor = Valor(tm, kv[1]);
-        if (m is FieldInfo fi) fi.SetValue(c, valor); else ((PropertyInfo)m).SetValue(c, valor);
+        if (t.GetField(kv[0]) is FieldInfo f)
+            f.SetValue(c, Valor(f.FieldType, kv[1]));
+        else if (t.GetProperty(kv[0]) is PropertyInfo pr)
+            pr.SetValue(c, Valor(pr.PropertyType, kv[1]));
+        else
+            throw new Exception("unknown member " + kv[0]);
     }
 }
 

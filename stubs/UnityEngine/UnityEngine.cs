@@ -16,7 +16,7 @@ namespace UnityEngine
         // The first component of this type on an active object.
         public static Object FindObjectOfType(Type type)
         {
-            return Engine.scene.Where(g => g.activeSelf).SelectMany(g => g.components).FirstOrDefault(type.IsInstanceOfType);
+            return Engine.ActiveComponents().FirstOrDefault(type.IsInstanceOfType);
         }
     }
 
