@@ -31,12 +31,13 @@ public class AbirCajaFuerte : MonoBehaviour {
                 timeDown = timeDown + Input.acceleration.x * Time.deltaTime;
             }
         }
-        // When tilt times time passes -2.2, the box opens, and this repeats every frame after.
+        // When tilt times time passes -2.2, the box opens, and the total starts again.
         if (timeDown < -2.2f)
         {
            
             cajabaierta.SetActive(true);
             cajabaierta.SendMessage("OnMouseUpAsButton", SendMessageOptions.DontRequireReceiver);
+            timeDown = 0;
         }
     }
 }

@@ -48,6 +48,8 @@ public class EscribirNumero : MonoBehaviour {
                     numero35.SetActive(true);
                 guion3.SetActive(false);
             }  
+            else
+                return;
         // This also runs when the third slot was filled by dragging, via VerificarPos.
         if (guion3.activeSelf == false)
         {           

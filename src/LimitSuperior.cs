@@ -16,7 +16,7 @@ public class LimitSuperior : MonoBehaviour
         Vector3 preVect2 = Camera.main.ScreenToWorldPoint(preVect) + offset;
         transform.position = preVect2;
         //loking que el limie
-        if (transform.position.y > -0.01f)
+        if (transform.position.y > 0.01f)
         {    
             transform.position = new Vector3(transform.position.x, 0.01f, transform.position.z);
         }

@@ -15,10 +15,11 @@ public class VerificarPos : MonoBehaviour {
     void Update()
     {
         if (guion3.transform.localPosition.x < 3f && guion3.transform.localPosition.x > 1f
-                && guion3.transform.localPosition.y < 2f && guion3.transform.localPosition.y > -1f)
+                && guion3.transform.localPosition.y < 2f && guion3.transform.localPosition.y > -1f
+                && guion3.collider2D.enabled)
         {
             
-            // Snaps into place and disables the collider so it cannot be dragged again.
+            // Snaps into place and disables the collider so it cannot be dragged again, and this runs once a drop.
             Vector3 pos = new Vector3(1.9f, 0f, 10f);
             guion3.transform.localPosition = pos;
             guion3.collider2D.enabled = false;

@@ -580,6 +580,9 @@ public class JobTests
         Engine.Frames(52);
         Assert.Equal(new Vector3(0, 0, 10), n[2].transform.localPosition);
         Assert.False(n[4].activeSelf);
+        n[3].SetActive(true); // a digit written after the reset stays
+        Engine.Frames(5);
+        Assert.True(n[3].activeSelf);
         Engine.Reset();
         Soltar(3, 6);
         Assert.Equal(1, Application.loadedLevel);
