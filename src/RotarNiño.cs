@@ -12,7 +12,7 @@ public class RotarNiño : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         // The level must not be paused; a positive z means the device is face down.
-        if (Input.acceleration.z > 00f && level.isPause == false) {
+        if (Input.acceleration.z > 0f && level.isPause == false) {
             animador.SetBool("click", true);
         }
 	}
