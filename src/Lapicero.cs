@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class Lapicero : MonoBehaviour {
     private float zinicial;
-    private Quaternion t;
-    private GameObject go;
+    private Quaternion rotacion;
+    private GameObject controlador;
     private bool acerto;
 
 	void Start () {
         zinicial = 0;
         // The controller is found by the name "Especifico", which must exist in the scene.
-        go = GameObject.Find("Especifico");
+        controlador = GameObject.Find("Especifico");
 	}
 	
 	// Update is called once per frame
@@ -23,7 +23,7 @@ public class Lapicero : MonoBehaviour {
 	}
 
     void OnMouseDown() {
-        go.SendMessage("intenta", this.gameObject.name);
+        controlador.SendMessage("intenta", this.gameObject.name);
     }
     void acertoLapicero() { 
         acerto = true;
@@ -34,9 +34,9 @@ public class Lapicero : MonoBehaviour {
     void parar()
     {
         this.gameObject.GetComponent<Animator>().enabled = false;
-        t = this.gameObject.transform.rotation;
-        t.z = zinicial;
-        this.gameObject.transform.rotation = t;
+        rotacion = this.gameObject.transform.rotation;
+        rotacion.z = zinicial;
+        this.gameObject.transform.rotation = rotacion;
        
     }
 }
