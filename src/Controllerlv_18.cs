@@ -66,8 +66,7 @@ public class Controllerlv_18 : MonoBehaviour {
         if (aciertos == 3)
         {
             print("pasooo");
-            GameObject gt = GameObject.Find("GameObjectNextLevel");
-            gt.SendMessage("OnMouseUpAsButton");
+            GameObject.Find("GameObjectNextLevel").SendMessage("OnMouseUpAsButton");
 
         }
     }

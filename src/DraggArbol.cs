@@ -16,22 +16,18 @@ public class DraggArbol : MonoBehaviour {
     }
     void OnMouseDrag()
     {
-        Vector3 preVect = new Vector3(transform.localPosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 preVect2 = Camera.main.ScreenToWorldPoint(preVect) + offset;
-        transform.position = preVect2;
+        transform.position = Camera.main.ScreenToWorldPoint(new Vector3(transform.localPosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
     }
     void Update()
     {
         // Clamps local y to the range -1.16 to -0.43 and forces local z to 10.
         if (transform.localPosition.y < -1.16)
         {
-            Vector3 l = new Vector3(transform.localPosition.x,-1.16f, 10);
-            transform.localPosition = l;
+            transform.localPosition = new Vector3(transform.localPosition.x,-1.16f, 10);
         }
         if (transform.localPosition.y > -.43)
         {
-            Vector3 l = new Vector3(transform.localPosition.x, -.43f, 10);
-            transform.localPosition = l;
+            transform.localPosition = new Vector3(transform.localPosition.x, -.43f, 10);
         }
         // Once y passes -1, control goes to nextL and this collider stops taking input.
         if (transform.localPosition.y > -1f) {

@@ -76,8 +76,7 @@ public class EscribirNumero : MonoBehaviour {
         guion1.SetActive(true);
         guion2.SetActive(true);
         guion3.SetActive(true);
-        Vector3 pos = new Vector3(0, 0, 10);
-        guion3.transform.localPosition = pos;
+        guion3.transform.localPosition = new Vector3(0, 0, 10);
         GameObject.FindGameObjectWithTag("Error").SendMessage("OnMouseUpAsButton");
     }
 }

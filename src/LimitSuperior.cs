@@ -12,9 +12,7 @@ public class LimitSuperior : MonoBehaviour
     void OnMouseDrag()
     {
         // screenPoint is never assigned, so z is always 0.
-        Vector3 preVect = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-        Vector3 preVect2 = Camera.main.ScreenToWorldPoint(preVect) + offset;
-        transform.position = preVect2;
+        transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
         //loking que el limie
         if (transform.position.y > 0.01f)
         {    

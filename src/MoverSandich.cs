@@ -12,9 +12,7 @@ public class MoverSandich : MonoBehaviour {
     void OnMouseDrag()
     {
         // z is fixed at 10 here, while OnMouseDown uses screenPoint.z.
-        Vector3 preVect = new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10);
-        Vector3 preVect2 = Camera.main.ScreenToWorldPoint(preVect) + offset;
-        transform.localPosition = preVect2;
+        transform.localPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10)) + offset;
     }
 
     /// <summary>

@@ -34,8 +34,7 @@ public class Nubei_activasol : MonoBehaviour {
                 gato1a.SetActive(false);
                 gato1b.SetActive(false);
                 gato2.SetActive(true);
-                GameObject gt = GameObject.Find("GameObjectNextLevel");
-                gt.SendMessage("OnMouseUpAsButton");
+                GameObject.Find("GameObjectNextLevel").SendMessage("OnMouseUpAsButton");
                 una_vez = true;
             }
             else

@@ -20,8 +20,7 @@ public class VerificarPos : MonoBehaviour {
         {
             
             // Snaps into place and disables the collider so it cannot be dragged again, and this runs once a drop.
-            Vector3 pos = new Vector3(1.9f, 0f, 10f);
-            guion3.transform.localPosition = pos;
+            guion3.transform.localPosition = new Vector3(1.9f, 0f, 10f);
             guion3.collider2D.enabled = false;
             if (numero29.activeSelf && numero19.activeSelf)
             {
@@ -52,7 +51,6 @@ public class VerificarPos : MonoBehaviour {
         guion1.SetActive(true);
         guion2.SetActive(true);
         guion3.SetActive(true);
-        Vector3 pos = new Vector3(0, 0, 10);
-        guion3.transform.localPosition = pos;
+        guion3.transform.localPosition = new Vector3(0, 0, 10);
     }
 }

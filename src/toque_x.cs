@@ -24,8 +24,7 @@ public class toque_x : MonoBehaviour {
     /// </summary>
     public float modifica_alfa(GameObject ob, float alf)
     {
-        Color color;
-        color = ob.GetComponent<SpriteRenderer>().color;
+        Color color = ob.GetComponent<SpriteRenderer>().color;
         color.a = alf;
         color = new Color(color.r, color.g, color.b, color.a);
         ob.GetComponent<SpriteRenderer>().color = color;
