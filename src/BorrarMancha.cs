@@ -29,7 +29,6 @@ public class BorrarMancha : MonoBehaviour {
     {
         color = ob.GetComponent<SpriteRenderer>().color;
         color.a = color.a - alf;
-        color = new Color(color.r, color.g, color.b, color.a);
         ob.GetComponent<SpriteRenderer>().color = color;
         return color.a;
 

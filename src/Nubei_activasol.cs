@@ -68,7 +68,6 @@ public class Nubei_activasol : MonoBehaviour {
     {
         color = ob.GetComponent<SpriteRenderer>().color;
         color.a = color.a - alf;
-        color=new Color(color.r,color.g,color.b,color.a);
         ob.GetComponent<SpriteRenderer>().color = color;
         return color.a;
        

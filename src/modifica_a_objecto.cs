@@ -24,7 +24,6 @@ public class modifica_a_objecto : MonoBehaviour {
     {
         color = ob.GetComponent<SpriteRenderer>().color;
         color.a =a;
-        color = new Color(color.r, color.g, color.b, color.a);
         ob.GetComponent<SpriteRenderer>().color = color;
     }
 

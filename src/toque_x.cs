@@ -26,7 +26,6 @@ public class toque_x : MonoBehaviour {
     {
         Color color = ob.GetComponent<SpriteRenderer>().color;
         color.a = alf;
-        color = new Color(color.r, color.g, color.b, color.a);
         ob.GetComponent<SpriteRenderer>().color = color;
         return color.a;
 
