@@ -50,7 +50,7 @@ public class EscribirNumero : MonoBehaviour {
             }  
             else
                 return;
-        // This also runs when the third slot was filled by dragging, via VerificarPos.
+        // Filling the third slot starts the reset.
         if (guion3.activeSelf == false)
         {           
             StartCoroutine(wait());
